@@ -15,12 +15,12 @@ namespace FTOpcDaService
         /// <summary>
         /// Sets the account the service process runs under.
         /// </summary>
-        private System.ServiceProcess.ServiceProcessInstaller FTOpcDaService1;
+        private System.ServiceProcess.ServiceProcessInstaller serviceProcessInstaller;
         /// <summary>
         /// ServiceName must stay equal to the name set in FTOpcDaService.InitializeComponent, or
         /// the installed entry will not match the running service.
         /// </summary>
-        private System.ServiceProcess.ServiceInstaller FTOpcDaService;
+        private System.ServiceProcess.ServiceInstaller serviceInstaller;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -43,21 +43,21 @@ namespace FTOpcDaService
 
 		void InitializeComponent()
 		{
-        	FTOpcDaService1 = new ServiceProcessInstaller();
-            FTOpcDaService = new ServiceInstaller();
+        	serviceProcessInstaller = new ServiceProcessInstaller();
+            serviceInstaller = new ServiceInstaller();
 
             // 
-            // FTOpcDaService1
+            // serviceProcessInstaller
             // 
-            FTOpcDaService1.Account = ServiceAccount.LocalSystem;
-            FTOpcDaService1.Password = null;
-            FTOpcDaService1.Username = null;
+            serviceProcessInstaller.Account = ServiceAccount.LocalSystem;
+            serviceProcessInstaller.Password = null;
+            serviceProcessInstaller.Username = null;
             // 
-            // FTOpcDaService
+            // serviceInstaller
             // 
-            FTOpcDaService.ServiceName = "FTOpcDaService";
+            serviceInstaller.ServiceName = "FTOpcDaService";
 
-            Installers.AddRange(new System.Configuration.Install.Installer[] { FTOpcDaService1, FTOpcDaService});
+            Installers.AddRange(new System.Configuration.Install.Installer[] { serviceProcessInstaller, serviceInstaller});
 		}
 	}
 }
