@@ -32,7 +32,7 @@ namespace FTOpcDaService {
                 // start.
                 int shift = client.Read<int>("[Treater]oee_trt_l2.Shift").Value;
                 logger.Info("value");
-                logger.Info<int>(shift);
+                logger.Info(shift);
             }
         }
 
